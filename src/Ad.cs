@@ -12,6 +12,7 @@ public class Ad : MonoBehaviour {
         Screen.orientation=ScreenOrientation.AutoRotation;
         AppTrackerAndroid.onModuleFailedEvent += onModuleFailedEvent;
         AppTrackerAndroid.startSession("YOUR_APPTRACKER_API_KEY");
+        loadModule();
     }
     /// <summary>
     /// Static, so game code can request a display ad without a reference to this component.
