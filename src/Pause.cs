@@ -18,7 +18,7 @@ public class Pause : MonoBehaviour {
 	private int r;
 	
 	private int normal;
-	private int selector;
+	private int selector = 1;
 	
 	private Touch touch;
 	
