@@ -75,7 +75,7 @@ public class GameTests {
 		Pause helps = (Pause)Example.Play("android", "Helps")[4];
 		Assert.True(helps.window_help.active);
 		helps.window_help.active = false;
-		Input.touches = new[] { new Touch { phase = TouchPhase.Began, position = new Vector2 { x = 300 } } };
+		Input.touches = new[] { new Touch { phase = TouchPhase.Began, position = new Vector2 { x = helps.level_guitexture.pixelInset.x } } };
 		helps.SendMessage("Update");
 		Assert.Same(helps.level_tex2d[1], helps.level_guitexture.texture);
 		Input.touches[0] = new Touch { phase = TouchPhase.Ended };
