@@ -53,6 +53,11 @@ public class Ad : MonoBehaviour {
         loadDisplayAd();
     }
 
+    private void OnDestroy()
+    {
+        AppTrackerAndroid.onModuleFailedEvent -= onModuleFailedEvent;
+    }
+
     private void loadModule()
     {
         AppTrackerAndroid.loadModule("inapp");

@@ -96,7 +96,7 @@ public class Pause : MonoBehaviour {
 			Debug.Log ("pause");
 			AdsManager.ShowUnityAdmob();
 			if (r == 4){
-				Ad.AddNo1 = 5;
+				Ad.AddNo1 = 3;
 			}
 			else{
 				Ad.AddNo1 = 4;

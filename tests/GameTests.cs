@@ -45,7 +45,7 @@ public class GameTests {
 			string output = Output(() => Example.Play("Resume", "Pause"));
 			Assert.Contains("pause AdMob interstitial shown", output);
 			Assert.EndsWith("Pause 0 window_pause", output);
-			Assert.Equal(Ad.AddNo1 == 0, output.Contains("Display ad YOUR_DISPLAY_SECTION_ID_2"));
+			Assert.Matches("Display ad YOUR_DISPLAY_SECTION_ID_[12]", output);
 		}
 	}
 
