@@ -58,13 +58,13 @@ public class Pause : MonoBehaviour {
 		// from running action_up twice.
 		if (!IsMobile()) {
 			btn_sound ();
-			level_guitexture.texture = level_tex2d [1];
+			level_guitexture.texture = level_tex2d [selector];
 		}
 	}
 	
 	void OnMouseExit () {
 		if (!IsMobile()) {
-		    level_guitexture.texture = level_tex2d [0];
+		    level_guitexture.texture = level_tex2d [normal];
 		}
 	}
 	
